@@ -65,8 +65,8 @@ namespace ScubaScreenSaver
                 }
                 else
                 {
-                    // ts.Minutes is only the minutes part: 75 elapsed minutes log as 15.
-                    libFileLog.getInstance().writeLog("CatalogLoadThread waiting ... " + ts.Minutes.ToString());
+                    // Whole minutes elapsed since the last fetch.
+                    libFileLog.getInstance().writeLog("CatalogLoadThread waiting ... " + ((int)ts.TotalMinutes).ToString());
                 }
 
             }
@@ -88,6 +88,7 @@ namespace ScubaScreenSaver
             try
             {
                 libGlobalValues.getInstance().imagedbLoading = true;
+                this.cleanupImageFiles();
 
                 // Each address is removed before its download, so one that fails is not retried.
                 // The exception ends the loop and the remaining addresses stay queued for the next
@@ -116,6 +117,9 @@ namespace ScubaScreenSaver
             string[] files = System.IO.Directory.GetFiles(photoPath, "*.*", System.IO.SearchOption.TopDirectoryOnly);
             foreach (string file in files)
             {
+                // config.ini shares the folder and is no photo.
+                if (file == libGlobalValues.getConfigFileName())
+                    continue;
                 TimeSpan ts = DateTime.Now - System.IO.File.GetLastWriteTime(file);
                 // Days counts whole days, so a file is deleted only once it is at least 8 days
                 // old; a file 7 days 23 hours old is kept.
@@ -149,6 +153,8 @@ namespace ScubaScreenSaver
                     string line = readStream.ReadLine();
                     returnDB.Add(line);
                 }
+                // An open response holds one of the host's few connections.
+                lxResponse.Close();
 
                 libFileLog.getInstance().writeLog("Catalog Loaded ... " + returnDB.Count.ToString() + " items.");
             }
@@ -182,6 +188,7 @@ namespace ScubaScreenSaver
                 lxResponse.GetResponseStream().CopyTo(ms);
                 b = ms.ToArray();
             }
+            lxResponse.Close();
 
             FileStream lxfile = new FileStream(savepath, FileMode.Create);
             lxfile.Write(b, 0, b.Length);
