@@ -117,7 +117,8 @@ namespace ScubaScreenSaver
         //--- slideshow ------------------------
         /// <summary>
         /// The folders are read at each change, so downloaded photos join the show. The photo is
-        /// read into memory, so its file stays free to be deleted.
+        /// copied into a new Bitmap and its file closed at once, so old photos can be deleted;
+        /// the copy also draws where Mono leaves a JPEG of the screen's own size black.
         /// </summary>
         private void showNextPhoto()
         {
@@ -131,7 +132,8 @@ namespace ScubaScreenSaver
             try
             {
                 Image old = this.pictureBox.Image;
-                this.pictureBox.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(photos[this.photoIndex])));
+                using (Image photo = Image.FromFile(photos[this.photoIndex]))
+                    this.pictureBox.Image = new Bitmap(photo);
                 if (old != null)
                     old.Dispose();
             }
