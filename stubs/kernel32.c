@@ -14,30 +14,34 @@ static int quiet(const char *format, ...)
     return 0;
 }
 
-//--- the value of app:key in file, or NULL; iniparser matches in any letter case
-static const char *lookup(dictionary **d, const char *app, const char *key, const char *file)
+static dictionary *load(const char *file)
+{
+    iniparser_set_error_callback(quiet);
+    return iniparser_load(file);
+}
+
+//--- the value of app:key, or NULL; iniparser matches in any letter case
+static const char *lookup(dictionary *d, const char *app, const char *key)
 {
     char entry[1024];
 
-    iniparser_set_error_callback(quiet);
-    *d = iniparser_load(file);
     snprintf(entry, sizeof entry, "%s:%s", app, key);
-    return *d ? iniparser_getstring(*d, entry, NULL) : NULL;
+    return d ? iniparser_getstring(d, entry, NULL) : NULL;
 }
 
 unsigned int GetPrivateProfileString(const char *app, const char *key, const char *def,
                                      char *ret, unsigned int size, const char *file)
 {
-    dictionary *d;
-    const char *value = lookup(&d, app, key, file);
-    size_t n;
+    dictionary *d = load(file);
+    const char *value = lookup(d, app, key);
+    size_t n = 0;
 
     if (value == NULL)
         value = def ? def : "";
-    n = size ? strlen(value) : 0;
-    if (size && n > size - 1)
-        n = size - 1;
     if (size) {
+        n = strlen(value);
+        if (n > size - 1)
+            n = size - 1;
         memcpy(ret, value, n);
         ret[n] = '\0';
     }
@@ -48,8 +52,8 @@ unsigned int GetPrivateProfileString(const char *app, const char *key, const cha
 
 unsigned int GetPrivateProfileInt(const char *app, const char *key, int def, const char *file)
 {
-    dictionary *d;
-    const char *value = lookup(&d, app, key, file);
+    dictionary *d = load(file);
+    const char *value = lookup(d, app, key);
     int result = value ? (int)strtol(value, NULL, 10) : def;
 
     if (d)
@@ -61,11 +65,10 @@ unsigned int GetPrivateProfileInt(const char *app, const char *key, int def, con
 unsigned int WritePrivateProfileString(const char *app, const char *key, const char *value,
                                        const char *file)
 {
-    dictionary *d;
+    dictionary *d = load(file);
     char entry[1024];
     FILE *f;
 
-    lookup(&d, app, key, file);
     if (d == NULL)
         d = dictionary_new(0);
     snprintf(entry, sizeof entry, "%s:%s", app, key);

@@ -22,8 +22,7 @@ namespace ScubaScreenSaver.Tests
 
         static Color shownColor(Form form)
         {
-            PictureBox pictureBox = (PictureBox)form.Controls.Find("pictureBox", true)[0];
-            return ((Bitmap)pictureBox.Image).GetPixel(1, 1);
+            return ((Bitmap)TestData.find<PictureBox>(form, "pictureBox").Image).GetPixel(1, 1);
         }
 
         //--- runs the form's events until done is true, or for at most the given time

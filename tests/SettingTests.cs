@@ -6,11 +6,6 @@ namespace ScubaScreenSaver.Tests
 {
     public class SettingTests
     {
-        static T find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
-        }
-
         [Fact]
         public void okSavesTheControlsToConfigIni()
         {
@@ -18,10 +13,10 @@ namespace ScubaScreenSaver.Tests
             FormSaverSetting form = new FormSaverSetting();
             form.Show();
 
-            find<TextBox>(form, "textBoxImagehost").Text = "http://127.0.0.1:8000/catalog.txt";
-            find<NumericUpDown>(form, "numericUpDownSlideshow").Value = 4321;
-            find<CheckBox>(form, "checkBoxServerAccess").Checked = true;
-            find<Button>(form, "buttonOK").PerformClick();
+            TestData.find<TextBox>(form, "textBoxImagehost").Text = "http://127.0.0.1:8000/catalog.txt";
+            TestData.find<NumericUpDown>(form, "numericUpDownSlideshow").Value = 4321;
+            TestData.find<CheckBox>(form, "checkBoxServerAccess").Checked = true;
+            TestData.find<Button>(form, "buttonOK").PerformClick();
 
             myConfig.imagehost = "";
             myConfig.loadConfigData();
@@ -39,9 +34,9 @@ namespace ScubaScreenSaver.Tests
             FormSaverSetting form = new FormSaverSetting();
             form.Show();
 
-            find<TextBox>(form, "textBoxLogFilePath").Text = "changed.txt";
-            find<NumericUpDown>(form, "numericUpDownServerDuration").Value = 7;
-            find<Button>(form, "buttonCancel").PerformClick();
+            TestData.find<TextBox>(form, "textBoxLogFilePath").Text = "changed.txt";
+            TestData.find<NumericUpDown>(form, "numericUpDownServerDuration").Value = 7;
+            TestData.find<Button>(form, "buttonCancel").PerformClick();
 
             Assert.True(form.IsDisposed);
             Assert.Equal(before, File.ReadAllBytes(libGlobalValues.getConfigFileName()));

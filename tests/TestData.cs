@@ -1,6 +1,7 @@
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Windows.Forms;
 using Xunit;
 
 // The tests share libConfig's single instance and its config.ini, so they run one at a time.
@@ -10,6 +11,12 @@ namespace ScubaScreenSaver.Tests
 {
     static class TestData
     {
+        //--- a form's control by its Name
+        public static T find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
         //--- a small one-colour PNG
         public static byte[] photoBytes(Color color)
         {
