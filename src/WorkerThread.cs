@@ -144,17 +144,18 @@ namespace ScubaScreenSaver
             {
                 HttpWebRequest lxRequest = (HttpWebRequest)WebRequest.Create(host);
                 lxRequest.Method = "GET";
-                HttpWebResponse lxResponse = (HttpWebResponse)lxRequest.GetResponse();
-                Stream recvStream = lxResponse.GetResponseStream();
-                StreamReader readStream = new StreamReader(recvStream);
-
-                while (!readStream.EndOfStream)
+                // An open response holds one of the host's few connections, so it is closed
+                // even when the read fails.
+                using (HttpWebResponse lxResponse = (HttpWebResponse)lxRequest.GetResponse())
+                using (Stream recvStream = lxResponse.GetResponseStream())
+                using (StreamReader readStream = new StreamReader(recvStream))
                 {
-                    string line = readStream.ReadLine();
-                    returnDB.Add(line);
+                    while (!readStream.EndOfStream)
+                    {
+                        string line = readStream.ReadLine();
+                        returnDB.Add(line);
+                    }
                 }
-                // An open response holds one of the host's few connections.
-                lxResponse.Close();
 
                 libFileLog.getInstance().writeLog("Catalog Loaded ... " + returnDB.Count.ToString() + " items.");
             }
@@ -182,17 +183,18 @@ namespace ScubaScreenSaver
             byte[] b;
 
             // The whole body is buffered before the file is created, so a failure during the
-            // transfer leaves no partial file.
+            // transfer leaves no partial file. The response is closed either way.
+            using (lxResponse)
             using (MemoryStream ms = new MemoryStream())
             {
                 lxResponse.GetResponseStream().CopyTo(ms);
                 b = ms.ToArray();
             }
-            lxResponse.Close();
 
-            FileStream lxfile = new FileStream(savepath, FileMode.Create);
-            lxfile.Write(b, 0, b.Length);
-            lxfile.Close();
+            using (FileStream lxfile = new FileStream(savepath, FileMode.Create))
+            {
+                lxfile.Write(b, 0, b.Length);
+            }
 
         }
 

@@ -34,9 +34,10 @@ namespace ScubaScreenSaver
 
                 lock (lockobj)
                 {
-                    StreamWriter sw = new StreamWriter(libConfig.getInstance().logFilePath, true);
-                    sw.WriteLine(System.DateTime.Now.ToString() + ":" + txt);
-                    sw.Close();
+                    using (StreamWriter sw = new StreamWriter(libConfig.getInstance().logFilePath, true))
+                    {
+                        sw.WriteLine(System.DateTime.Now.ToString() + ":" + txt);
+                    }
                 }
 
             }
