@@ -14,7 +14,7 @@ namespace ScubaScreenSaver
         {
             // Touching the config first builds the singleton. This creates the data folder and
             // config file and loads logSwitch before the first log write.
-            libConfig myConfig = libConfig.getInstance();
+            libConfig.getInstance();
 
             System.Windows.Forms.Application.EnableVisualStyles();
             System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(false);
